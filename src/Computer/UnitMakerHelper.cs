@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Landfall.TABS.AI.Commands;
-using Landfall.TABS.AntiLag;
 using ModLoader_Steam;
-using ModLoader_Steam.Networking;
 using UnityEngine;
 
 namespace Landfall.TABS
@@ -979,6 +976,8 @@ namespace Landfall.TABS
 			CustomUnitMaker.CreateNewUnit("Dark Peasant", "418e995d-524a-440f-8a35-3112b85f3965");
 			CustomUnitMaker.CreateNewUnit("Peasant Catapult", "418e995d-524a-440f-8a35-3112b85f3965");
 			CustomUnitMaker.CreateNewUnit("Peasant Ballista", "418e995d-524a-440f-8a35-3112b85f3965");
+			CustomUnitMaker.CreateNewUnit("Peasant Catapult Rider", "e255e083-7421-4353-9fbd-48435bf6e396");
+			CustomUnitMaker.CreateNewUnit("Peasant Ballista Rider", "e255e083-7421-4353-9fbd-48435bf6e396");
 			CustomUnitMaker.CreateNewUnit("Old Dragon", "418e995d-524a-440f-8a35-3112b85f3965");
 		}
 
