@@ -985,12 +985,12 @@ namespace Landfall.TABS
 		{
 			if (database.GetUnitByGUID(new Guid(parentId)).Entity.Name == "Summoner")
 			{
-				int num = UnityEngine.Random.Range(0, database.Units.Count);
-				while (num == 46 || num == 52)
+				int unitIndex = UnityEngine.Random.Range(0, database.Units.Count);
+				while (unitIndex == 46 || unitIndex == 52)
 				{
-					num = UnityEngine.Random.Range(0, database.Units.Count);
+					unitIndex = UnityEngine.Random.Range(0, database.Units.Count);
 				}
-				return database.Units[num];
+				return database.Units[unitIndex];
 			}
 			if (database.GetUnitByGUID(new Guid(parentId)).Entity.Name == "Peasant Barracks")
 			{
