@@ -163,7 +163,7 @@ namespace Landfall.TABS
 			}
 			if (unit.Entity.Name == "Peasant")
 			{
-				UnitMakerHelper.slaveGuid = unit.Entity.GUID;
+				UnitMakerHelper.peasantGuid = unit.Entity.GUID;
 				unit.forceCost = 20;
 				unit.walkBackwardsWhenInRange = false;
 				unit.m_props = null;
@@ -994,7 +994,7 @@ namespace Landfall.TABS
 			}
 			if (database.GetUnitByGUID(new Guid(parentId)).Entity.Name == "Peasant Barracks")
 			{
-				return database.GetUnitByGUID(UnitMakerHelper.slaveGuid);
+				return database.GetUnitByGUID(UnitMakerHelper.peasantGuid);
 			}
 			return unit;
 		}
@@ -1007,6 +1007,6 @@ namespace Landfall.TABS
 			}
 		}
 
-		private static Guid slaveGuid;
+		private static Guid peasantGuid;
 	}
 }
