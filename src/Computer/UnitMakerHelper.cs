@@ -702,10 +702,6 @@ namespace Landfall.TABS
 			}
 		}
 
-		public UnitMakerHelper()
-		{
-		}
-
 		public static void EventsAfterSpawn(GameObject unitObject, UnitBlueprint unit, string id)
 		{
 			if (unit.Entity.Name == "Snake" && id != "ed36ab6e-c396-4272-ae65-bf852ff75fce")
